@@ -1,0 +1,43 @@
+namespace LORBEREL.ExtJs.LinqDatabase
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public class FunctionItemLinqAccess
+    {
+        /// <summary>
+        /// Each instance owns one DataContext, and every query through this instance shares it.
+        /// </summary>
+        private LinqDatabaseDataContext db = new LinqDatabaseDataContext();
+
+        public List<XFunctionItem> GetFunctionByPno(string pNo)
+        {
+            IQueryable<XFunctionItem> source = from f in this.db.XFunctionItem
+                where f.FunctionPno == pNo
+                select f;
+            return source.ToList<XFunctionItem>();
+        }
+
+        public int GetChildFunctionCount(string pNo)
+        {
+            // The count runs in the database, so no rows are loaded.
+            int num2 = (from f in this.db.XFunctionItem
+                where f.FunctionPno == pNo
+                select f).Count<XFunctionItem>();
+            return num2;
+        }
+
+        /// <summary>
+        /// The result is a list because FunctionId alone is not the whole mapped key. It is empty
+        /// when no row matches.
+        /// </summary>
+        public List<string> GetFunctionNoById(int id)
+        {
+            IQueryable<string> source = from f in this.db.XFunctionItem
+                where f.FunctionId == id
+                select f.FunctionNo;
+            return source.ToList<string>();
+        }
+    }
+}
