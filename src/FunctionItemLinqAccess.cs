@@ -13,19 +13,17 @@ namespace LORBEREL.ExtJs.LinqDatabase
 
         public List<XFunctionItem> GetFunctionByPno(string pNo)
         {
-            IQueryable<XFunctionItem> source = from f in this.db.XFunctionItem
+            return (from f in this.db.XFunctionItem
                 where f.FunctionPno == pNo
-                select f;
-            return source.ToList<XFunctionItem>();
+                select f).ToList();
         }
 
         public int GetChildFunctionCount(string pNo)
         {
             // The count runs in the database, so no rows are loaded.
-            int num2 = (from f in this.db.XFunctionItem
+            return (from f in this.db.XFunctionItem
                 where f.FunctionPno == pNo
-                select f).Count<XFunctionItem>();
-            return num2;
+                select f).Count();
         }
 
         /// <summary>
@@ -34,10 +32,9 @@ namespace LORBEREL.ExtJs.LinqDatabase
         /// </summary>
         public List<string> GetFunctionNoById(int id)
         {
-            IQueryable<string> source = from f in this.db.XFunctionItem
+            return (from f in this.db.XFunctionItem
                 where f.FunctionId == id
-                select f.FunctionNo;
-            return source.ToList<string>();
+                select f.FunctionNo).ToList();
         }
     }
 }
